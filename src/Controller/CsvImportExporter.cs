@@ -185,9 +185,9 @@ namespace Lpr.Core.Controller
                     rowString.Append(",");
                 }
 
-                // TrimEnd drops every trailing comma, so empty trailing cells vanish and a row can
-                // come back with fewer columns than it had.
-                resultsString.AppendLine(rowString.ToString().TrimEnd(','));
+                // Only the separator after the last column is dropped, so empty trailing cells keep
+                // their columns.
+                resultsString.AppendLine(rowString.ToString(0, Math.Max(0, rowString.Length - 1)));
             }
 
             return resultsString.ToString();

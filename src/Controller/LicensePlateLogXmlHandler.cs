@@ -61,7 +61,7 @@ namespace Lpr.Core.Controller
                             cameraName = camId.ToString();
                         }
 
-                        string alternatePlates = string.Empty;
+                        string alternatePlates = reader.GetAttribute(LicensePlateXmlTags.PlateInstanceAlternatePlatesAttribute) ?? string.Empty;
 
                         // Times in this XML are DateTime ticks, the same value that
                         // GenerateLicensePlateLogXml writes, not milliseconds. The plate is
@@ -185,7 +185,6 @@ namespace Lpr.Core.Controller
                 writer.WriteAttributeString(LicensePlateXmlTags.PlateInstanceEndTimeAttribute, instance.EndTimestamp.Ticks.ToString(CultureInfo.InvariantCulture.NumberFormat));
                 writer.WriteAttributeString(LicensePlateXmlTags.PlateInstanceConfidenceAttribute, instance.Confidence.ToString(CultureInfo.InvariantCulture.NumberFormat));
                 writer.WriteAttributeString(LicensePlateXmlTags.PlateInstanceCameraIDAttribute, instance.CameraId.ToString(CultureInfo.InvariantCulture.NumberFormat));
-                // ParseLicensePlateLogXml does not read this attribute back.
                 writer.WriteAttributeString(LicensePlateXmlTags.PlateInstanceAlternatePlatesAttribute, instance.AlternatePlates);
                 LicensePlateXmlHandler.GeneratePlateXml(instance.Plate, writer);
 

@@ -56,11 +56,9 @@ namespace Lpr.Core.Controller
                             cameraId = -1;
                         }
 
-                        int farmId = -1;
-                        if (!int.TryParse(xmlReader.GetAttribute("farmID"), out farmId))
-                        {
-                            farmId = -1;
-                        }
+                        // Farm IDs are uint, so the -1 written for no camera does not parse.
+                        uint farmId;
+                        bool hasFarm = uint.TryParse(xmlReader.GetAttribute("farmID"), out farmId);
 
                         LicensePlateSearchArgs args = new LicensePlateSearchArgs(new DateTime(startTimeTicks), new DateTime(endTimeTicks));
 
@@ -80,11 +78,9 @@ namespace Lpr.Core.Controller
                         }
 
                         // The camera filter is only applied when both IDs are present.
-                        if (cameraId != -1 && farmId != -1)
+                        if (cameraId != -1 && hasFarm)
                         {
-                            // farmID is parsed as int, so farm IDs above int.MaxValue written by
-                            // the generator fail to parse and drop the camera filter.
-                            args.AddCamera(cameraId, (uint)farmId);
+                            args.AddCamera(cameraId, farmId);
                         }
 
                         return args;

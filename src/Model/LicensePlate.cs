@@ -232,9 +232,8 @@ namespace Lpr.Core.Model
         /// <returns>A hash code for this instance, suitable for use in hashing algorithms and data structures like a hash table.</returns>
         public override int GetHashCode()
         {
-            // The hash is per reference while Equals compares numbers, so two equal plates usually
-            // hash differently and hashed collections will treat them as distinct keys.
-            return base.GetHashCode();
+            // Equals compares plate numbers, so the number is hashed.
+            return this._plateNumber == null ? 0 : this._plateNumber.GetHashCode();
         }
 
 

@@ -115,5 +115,21 @@ namespace Lpr.Core.Tests
 
             Assert.StartsWith(Make.Message("newValueParamError"), ex.Message);
         }
+
+        [Fact]
+        public void ARowWithUnsetTrailingCellsKeepsItsColumns()
+        {
+            CsvImportExporter csv = new CsvImportExporter();
+            csv.Init(2, 3);
+            csv.SetValue("ABC123", 0, 0);
+            csv.SetValue("Ohio", 0, 1);
+            csv.SetValue("red car", 0, 2);
+            csv.SetValue("XYZ9", 1, 0);
+            CsvImportExporter imported = new CsvImportExporter();
+
+            Assert.True(imported.ImportFromString(csv.ExportToString()));
+            Assert.Equal(2, imported.RowCount);
+            Assert.Equal(3, imported.ColumnCount);
+        }
     }
 }

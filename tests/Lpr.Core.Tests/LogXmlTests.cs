@@ -104,5 +104,16 @@ namespace Lpr.Core.Tests
             Assert.Throws<ArgumentNullException>(() => this.handler.HandleLicensePlateDetected(3, null, new Lookup()));
             Assert.Throws<ArgumentNullException>(() => this.handler.HandleLicensePlateDetected(3, Message("ABC123"), null));
         }
+
+        [Fact]
+        public void AlternatePlatesComeBack()
+        {
+            ILicensePlateInstance read = Make.Read("ABC123", 0);
+            read.AlternatePlates = "ABC128 ABC129";
+
+            string xml = this.handler.GenerateLicensePlateLogXml(new List<ILicensePlateInstance> { read });
+
+            Assert.Equal("ABC128 ABC129", Assert.Single(this.handler.ParseLicensePlateLogXml(xml, 1, new Lookup())).AlternatePlates);
+        }
     }
 }

@@ -64,5 +64,18 @@ namespace Lpr.Core.Tests
             Assert.Equal(new[] { "Ohio", "Texas" }, types.Select(item => item.ToString()));
             Assert.Equal(new[] { "Stolen", "Watch" }, items.Select(item => item.ToString()));
         }
+
+        [Fact]
+        public void EqualPlatesAreOneKeyInAHashedCollection()
+        {
+            HashSet<ILicensePlate> plates = new HashSet<ILicensePlate>
+            {
+                LicensePlateFactory.GenerateLicensePlate("ABC123", 600000, 0, 0),
+                LicensePlateFactory.GenerateLicensePlate("ABC123", 600000, 0xFF, 0),
+                LicensePlateFactory.GenerateLicensePlate(null, 0, 0, 0),
+            };
+
+            Assert.Equal(2, plates.Count);
+        }
     }
 }

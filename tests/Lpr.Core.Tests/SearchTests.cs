@@ -60,5 +60,17 @@ namespace Lpr.Core.Tests
         {
             Assert.Null(this.handler.ParseLicensePlateSearchXml("<Other starttime=\"0\" />"));
         }
+
+        [Fact]
+        public void ACameraComesBackWithAFarmIdAboveIntMaxValue()
+        {
+            LicensePlateSearchArgs args = new LicensePlateSearchArgs(Make.Start, Make.Start);
+            args.AddCamera(4, uint.MaxValue);
+
+            ILicensePlateSearchArgs back = this.handler.ParseLicensePlateSearchXml(this.handler.GenerateLicensePlateSearchXml(args));
+
+            Assert.True(back.UseCamera);
+            Assert.Equal(uint.MaxValue, back.Farm);
+        }
     }
 }
