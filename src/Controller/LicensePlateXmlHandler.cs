@@ -56,9 +56,12 @@ namespace Lpr.Core.Controller
         {
             string sortOrder = reader.GetAttribute("order");
             string priorityCode = reader.GetAttribute("priority");
-            // Advances to the element's text; an empty Tag element yields the next node's value
-            // instead of its text.
-            reader.Read();
+            // Advances to the element's text; an empty Tag element has none and keeps its own
+            // empty value, so the reader stays on it.
+            if (!reader.IsEmptyElement)
+            {
+                reader.Read();
+            }
             return GetMetaData(reader.Value, priorityCode, sortOrder);
         }
 

@@ -156,7 +156,7 @@ namespace Lpr.Core.Model {
             items.Add(new LicensePlateTypeItem(Translator.GetString(ResourceID.T_LPR_REGION_MALAYSIA), 0x87));
             items.Add(new LicensePlateTypeItem(Translator.GetString(ResourceID.T_LPR_REGION_IRELAND), 0x88));
             items.Add(new LicensePlateTypeItem(Translator.GetString(ResourceID.T_LPR_REGION_PORTUGAL), 0x89));
-            items.Add(new LicensePlateTypeItem(Translator.GetString(ResourceID.T_LPR_REGION_THAILAND), 0x8d5));
+            items.Add(new LicensePlateTypeItem(Translator.GetString(ResourceID.T_LPR_REGION_THAILAND), 0x8a));
             items.Add(new LicensePlateTypeItem(Translator.GetString(ResourceID.T_LPR_REGION_MEXICO), 0x8b));
             items.Add(new LicensePlateTypeItem(Translator.GetString(ResourceID.T_LPR_REGION_SOUTH_AFRICA), 0x8c));
             items.Add(new LicensePlateTypeItem(Translator.GetString(ResourceID.T_LPR_REGION_MACEDONIA), 0x8d));

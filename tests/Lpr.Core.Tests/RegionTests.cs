@@ -4,6 +4,7 @@ namespace Lpr.Core.Tests
     using System.Collections.Generic;
     using System.Linq;
     using Lpr.Core.Model;
+    using Seer.Internationalization;
     using Xunit;
 
     /// <summary>
@@ -30,6 +31,7 @@ namespace Lpr.Core.Tests
 
             Assert.Equal(600000, LicensePlateTypeHelper.StringToPlateType(ohio.Name.ToUpperInvariant()));
             Assert.Equal(600000, LicensePlateTypeHelper.StringToPlateType(ohio.Name.ToLowerInvariant()));
+            Assert.Equal(13800000, LicensePlateTypeHelper.StringToPlateType(Translator.GetString(ResourceID.T_LPR_REGION_THAILAND)));
         }
 
         [Fact]
