@@ -27,7 +27,7 @@ namespace Lpr.Core.Controller
                 throw new ArgumentException("The string must not be empty and should contain valid xml.", "licensePlateLogXml");
             }
 
-            List<ILicensePlateInstance> LogList = new List<ILicensePlateInstance>();
+            List<ILicensePlateInstance> logList = new List<ILicensePlateInstance>();
 
             XmlReader reader = XmlReader.Create(new System.IO.StringReader(licensePlateLogXml));
             ILicensePlate plateToRead = null;
@@ -38,12 +38,12 @@ namespace Lpr.Core.Controller
                 {
                     if (reader.Name == LicensePlateXmlTags.PlateInstanceElement)
                     {
-                        long startms = 0;
+                        long startTicks = 0;
                         // A missing or unparsable attribute leaves the value at zero rather than
                         // failing.
-                        long.TryParse(reader.GetAttribute(LicensePlateXmlTags.PlateInstanceStartTimeAttribute), out startms);
-                        long endms = 0;
-                        long.TryParse(reader.GetAttribute(LicensePlateXmlTags.PlateInstanceEndTimeAttribute), out endms);
+                        long.TryParse(reader.GetAttribute(LicensePlateXmlTags.PlateInstanceStartTimeAttribute), out startTicks);
+                        long endTicks = 0;
+                        long.TryParse(reader.GetAttribute(LicensePlateXmlTags.PlateInstanceEndTimeAttribute), out endTicks);
                         int camId = 0;
                         int.TryParse(reader.GetAttribute(LicensePlateXmlTags.PlateInstanceCameraIDAttribute), out camId);
                         int confidence = 0;
@@ -66,10 +66,10 @@ namespace Lpr.Core.Controller
                         // Times in this XML are DateTime ticks, the same value that
                         // GenerateLicensePlateLogXml writes, not milliseconds. The plate is
                         // attached when the following Plate element is read.
-                        instanceToRead = new LicensePlateInstance(null, new DateTime(startms), new DateTime(endms), confidence,
+                        instanceToRead = new LicensePlateInstance(null, new DateTime(startTicks), new DateTime(endTicks), confidence,
                                                                    farmId, farmName, camId, cameraName, alternatePlates);
 
-                        LogList.Add(instanceToRead);
+                        logList.Add(instanceToRead);
                     }
                     else if (reader.Name == LicensePlateXmlTags.PlateElement)
                     {
@@ -89,8 +89,8 @@ namespace Lpr.Core.Controller
                 }
             }
             // The sort order comes from the instances' IComparable implementation.
-            LogList.Sort();
-            return LogList;
+            logList.Sort();
+            return logList;
 
         }
         
@@ -152,17 +152,15 @@ namespace Lpr.Core.Controller
 
             // Here the times are milliseconds, converted with TimeUtils, unlike the tick values
             // used in the XML.
-            ILicensePlateInstance findPlate = new LicensePlateInstance(LicensePlateFactory.GenerateLicensePlate(Encoding.Unicode.GetString(data, plateTextOffset, (platesize * 2)), plateType, foreColor, backColor),
-                                                                         TimeUtils.DateTimeFromMS(startms),
-                                                                         TimeUtils.DateTimeFromMS(endms),
-                                                                         confidence,
-                                                                         farmId,
-                                                                         farmName,
-                                                                         cameraId,
-                                                                         cameraName,
-                                                                         alternatePlates);
-
-            return findPlate;
+            return new LicensePlateInstance(LicensePlateFactory.GenerateLicensePlate(Encoding.Unicode.GetString(data, plateTextOffset, (platesize * 2)), plateType, foreColor, backColor),
+                                            TimeUtils.DateTimeFromMS(startms),
+                                            TimeUtils.DateTimeFromMS(endms),
+                                            confidence,
+                                            farmId,
+                                            farmName,
+                                            cameraId,
+                                            cameraName,
+                                            alternatePlates);
         }
 
 
