@@ -18,7 +18,7 @@ namespace Lpr.Core.Controller
             this._plate = plate;
             // The metadata is read once, at construction; later changes to the plate's metadata
             // are not seen.
-            this.InterpreteMetadata();
+            this.InterpretMetadata();
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace Lpr.Core.Controller
         /// <summary>
         /// Makes decisions on how to apply / translate certain metadata fields by using metadata classification as our criteria.
         /// </summary>
-        private void InterpreteMetadata()
+        private void InterpretMetadata()
         {
             IList<ILicensePlateMetaData> metaDataList = this._plate.MetaData;
 
@@ -80,8 +80,8 @@ namespace Lpr.Core.Controller
             descriptions.Sort();
             detailedDescriptions.Sort();
 
-            this._description = CreateCommaSeparatedStringFromDictionary(descriptions);
-            this._detailedDescription = CreateCommaSeparatedStringFromDictionary(detailedDescriptions);
+            this._description = CreateCommaSeparatedStringFromList(descriptions);
+            this._detailedDescription = CreateCommaSeparatedStringFromList(detailedDescriptions);
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace Lpr.Core.Controller
         /// </summary>
         /// <param name="listItems">List of plate metadata to convert from.</param>
         /// <returns>A string containing the transformed tag items.</returns>
-        private static string CreateCommaSeparatedStringFromDictionary(List<ILicensePlateMetaData> listItems)
+        private static string CreateCommaSeparatedStringFromList(List<ILicensePlateMetaData> listItems)
         {
             List<string> stringList = new List<string>();
             listItems.ForEach(metaData => stringList.Add(metaData.Tag));
