@@ -20,13 +20,13 @@ namespace Lpr.Core.Model {
         public static ILicensePlateMetaData GenerateLicensePlateMetaData(string tag, int priority) {
             // Any integer that is not a defined MetaDataClassification value falls back to Unknown
             // instead of becoming an undefined enum value.
-            var temp = MetaDataClassification.Unknown;
+            var classification = MetaDataClassification.Unknown;
             // Enum.IsDefined checks only named values, so combined or out-of-range numbers such as
             // negative priorities also map to Unknown.
             if (System.Enum.IsDefined(typeof(MetaDataClassification), priority)) {
-                temp = (MetaDataClassification)priority;
+                classification = (MetaDataClassification)priority;
             }
-            return GenerateLicensePlateMetaData(tag, temp);
+            return GenerateLicensePlateMetaData(tag, classification);
         }
 
         /// <summary>
@@ -36,11 +36,11 @@ namespace Lpr.Core.Model {
         /// <param name="priority">integer version of metadata classification</param>
         /// <param name="order">order value</param>
         public static ILicensePlateMetaData GenerateLicensePlateMetaData(string tag, int priority, int order) {
-            ILicensePlateMetaData temp = GenerateLicensePlateMetaData(tag, priority);
+            ILicensePlateMetaData metaData = GenerateLicensePlateMetaData(tag, priority);
             // Order is set after construction, so the underlying constructor never takes an order
             // and the two-argument overloads leave it at its default.
-            temp.Order = order;
-            return temp;
+            metaData.Order = order;
+            return metaData;
         }
     }
 }
