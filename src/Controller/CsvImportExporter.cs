@@ -27,29 +27,29 @@ namespace Lpr.Core.Controller
 
             // Commas and newlines are split on directly, so quoted fields holding them are not
             // supported.
-            string[] rowselements = csvData.Split('\n');
-            _rowCount = rowselements.Length;
+            string[] rows = csvData.Split('\n');
+            _rowCount = rows.Length;
 
             // A trailing newline leaves an empty last piece that is not counted as a row;
             // "a,b\nc,d\n" gives 2 rows.
-            if (string.IsNullOrEmpty(rowselements[rowselements.Length - 1]))
+            if (string.IsNullOrEmpty(rows[rows.Length - 1]))
             {
                 _rowCount--;
             }
 
             for (int row = 0; row < _rowCount; row++)
             {
-                string[] rowelements = rowselements[row].Split(',');
+                string[] cells = rows[row].Split(',');
 
                 // Every row must have as many columns as the first; a mismatch clears everything
                 // and returns false.
-                if (_colCount != -1 && _colCount != rowelements.Length)
+                if (_colCount != -1 && _colCount != cells.Length)
                 {
                     this.ResetState();
                     return false;
                 }
 
-                _colCount = rowelements.Length;
+                _colCount = cells.Length;
 
                 if (_values == null)
                 {
@@ -60,7 +60,7 @@ namespace Lpr.Core.Controller
                 for (int col = 0; col < _colCount; col++)
                 {
                     // Trimming the carriage return accepts CRLF line endings.
-                    _values.SetValue(rowelements[col].Trim('\r'), row, col);
+                    _values.SetValue(cells[col].Trim('\r'), row, col);
                 }
             }
 
